@@ -5,7 +5,7 @@ namespace Evmevan.FileQueryLanguage.Gui
 
 	public class WinFormState
 	{
-		public FormWindowState WindowState = new FormWindowState();
+		public FormWindowState WindowState = FormWindowState.Normal;
 		public int X = 0;
 		public int Y = 0;
 		public int Width = 0;
